@@ -429,6 +429,7 @@ namespace Plate3
         public void ChangeSize(bool isPortrait)
         {
             SetButtonPositions();
+            foreach (var Button in Buttons) Button.SubPlate?.ChangeSize(isPortrait);
         }
         public PlateButton AddButton(PlateButton newButton)
         {

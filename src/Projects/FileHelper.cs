@@ -150,7 +150,7 @@ namespace Plate3
                     // load icon commands
                     if (Directory.Exists(PIRIconPath))
                     {
-                        foreach (string f in Directory.GetFiles(PIRIconPath, "*.txt"))
+                        foreach (string f in Directory.GetFiles(PIRIconPath, "*.txt").OrderBy(n => n.Length).ThenBy(n => n))
                         {
                             IPlateCommand tmpCmd = IPlateCommand.CreateFromFile(File.ReadAllText(f));
                             if (tmpCmd != null)
@@ -160,7 +160,7 @@ namespace Plate3
                     // load icon alt commands
                     if (Directory.Exists(PIRIconAltPath))
                     {
-                        foreach (string f in Directory.GetFiles(PIRIconAltPath, "*.txt"))
+                        foreach (string f in Directory.GetFiles(PIRIconAltPath, "*.txt").OrderBy(n => n.Length).ThenBy(n => n))
                         {
                             IPlateCommand tmpCmd = IPlateCommand.CreateFromFile(File.ReadAllText(f));
                             if (tmpCmd != null)
@@ -197,7 +197,7 @@ namespace Plate3
                     // load icon commands
                     if (Directory.Exists(ScreenSaverButtonIconPath))
                     {
-                        foreach (string f in Directory.GetFiles(ScreenSaverButtonIconPath, "*.txt"))
+                        foreach (string f in Directory.GetFiles(ScreenSaverButtonIconPath, "*.txt").OrderBy(n => n.Length).ThenBy(n => n))
                         {
                             IPlateCommand tmpCmd = IPlateCommand.CreateFromFile(File.ReadAllText(f));
                             if (tmpCmd != null)
@@ -207,7 +207,7 @@ namespace Plate3
                     // load icon alt commands
                     if (Directory.Exists(ScreenSaverButtonIconAltPath))
                     {
-                        foreach (string f in Directory.GetFiles(ScreenSaverButtonIconAltPath, "*.txt"))
+                        foreach (string f in Directory.GetFiles(ScreenSaverButtonIconAltPath, "*.txt").OrderBy(n => n.Length).ThenBy(n => n))
                         {
                             IPlateCommand tmpCmd = IPlateCommand.CreateFromFile(File.ReadAllText(f));
                             if (tmpCmd != null)
@@ -244,7 +244,7 @@ namespace Plate3
                     // load icon commands
                     if (Directory.Exists(PollButtonIconPath))
                     {
-                        foreach (string f in Directory.GetFiles(PollButtonIconPath, "*.txt"))
+                        foreach (string f in Directory.GetFiles(PollButtonIconPath, "*.txt").OrderBy(n => n.Length).ThenBy(n => n))
                         {
                             IPlateCommand tmpCmd = IPlateCommand.CreateFromFile(File.ReadAllText(f));
                             if (tmpCmd != null)
@@ -254,7 +254,7 @@ namespace Plate3
                     // load icon alt commands
                     if (Directory.Exists(PollButtonIconAltPath))
                     {
-                        foreach (string f in Directory.GetFiles(PollButtonIconAltPath, "*.txt"))
+                        foreach (string f in Directory.GetFiles(PollButtonIconAltPath, "*.txt").OrderBy(n => n.Length).ThenBy(n => n))
                         {
                             IPlateCommand tmpCmd = IPlateCommand.CreateFromFile(File.ReadAllText(f));
                             if (tmpCmd != null)
@@ -293,7 +293,7 @@ namespace Plate3
                     {
                         string iconPath = System.IO.Path.Combine(Path, globalConfig.IconFolderBase + i);
                         // load icon commands
-                        foreach (string f in Directory.GetFiles(iconPath, "*.txt"))
+                        foreach (string f in Directory.GetFiles(iconPath, "*.txt").OrderBy(n => n.Length).ThenBy(n => n))
                         {
                             IPlateCommand tmpCmd = IPlateCommand.CreateFromFile(File.ReadAllText(f));
                             if (tmpCmd != null)
@@ -311,7 +311,7 @@ namespace Plate3
                         }
                         string alticonPath = System.IO.Path.Combine(Path, globalConfig.IconFolderBase + "10" + i);
                         // load icon alt commands
-                        foreach (string f in Directory.GetFiles(alticonPath, "*.txt"))
+                        foreach (string f in Directory.GetFiles(alticonPath, "*.txt").OrderBy(n => n.Length).ThenBy(n => n))
                         {
                             IPlateCommand tmpCmd = IPlateCommand.CreateFromFile(File.ReadAllText(f));
                             if (tmpCmd != null)
