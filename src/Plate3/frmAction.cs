@@ -132,7 +132,7 @@ namespace Plate3
                         ActionName = txtName.Text,
                         Delay = Int32.Parse(cboRelayDelay.Text),
                         Output = Int32.Parse(cboRelayOutput.Text),
-                        Hold = Int32.Parse(cboRelayHold.Text),
+                        Hold = string.IsNullOrWhiteSpace(cboRelayHold.Text) ? 0 : Int32.Parse(cboRelayHold.Text),
                         Action = (RelayCommand.RelayStateChange)cboRelayMode.SelectedIndex
                     };
                     Command = relayCommand;
@@ -243,7 +243,10 @@ namespace Plate3
             picSplash.Image = SplashScreen;
             if (HideSplashScreenCommand)
                 cboCommandType.Items.RemoveAt(3);
+            // a new command shows a default in the boxes but stays null until OK, so closing the window adds nothing
+            IPlateCommand givenCommand = Command;
             BindCommand();
+            Command = givenCommand;
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
@@ -333,6 +336,11 @@ namespace Plate3
                     }
                     break;
                 case 3://Splash screen
+                    if (string.IsNullOrWhiteSpace(cboSplashDelay.Text))
+                    {
+                        MessageBox.Show("Please enter a Delay value");
+                        return false;
+                    }
                     break;
             }
 

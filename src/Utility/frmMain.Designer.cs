@@ -597,6 +597,7 @@ namespace Plate3
             else
             {
                 this.grpCommands.Visible = false;
+                this.btnShowOtherPage.Enabled = false;
             }
             // Add the Actions to ListView
             BindCommands(button, 0, 0);
@@ -852,6 +853,11 @@ namespace Plate3
                 if (frm.Command != null)
                 {
                     this.currentButton.Commands[this.LVSingleEvents.SelectedItems[0].Index] = frm.Command;
+                    if (this.currentButton.ActionType == PlateButton.ButtonActionType.Single)
+                    {
+                        this.currentButton.ActiveCommands.Clear();
+                        this.currentButton.ActiveCommands.AddRange(this.currentButton.Commands);
+                    }
                     this.currentPlate.IRFiles = frm.IRFiles;
                     this.currentPath = frm.currentPath;
                     if (frm.Command is SplashCommand)
@@ -972,6 +978,11 @@ namespace Plate3
             IPlateCommand command = this.currentButton.Commands[newIndex];
             this.currentButton.Commands.RemoveAt(newIndex);
             this.currentButton.Commands.Insert(newIndex - 1, command);
+            if (this.currentButton.ActionType == PlateButton.ButtonActionType.Single)
+            {
+                this.currentButton.ActiveCommands.Clear();
+                this.currentButton.ActiveCommands.AddRange(this.currentButton.Commands);
+            }
             this.SetPlateDirty();
             this.BindCommands(this.currentButton, newIndex - 1, 0);
         }
@@ -994,6 +1005,11 @@ namespace Plate3
             IPlateCommand command = this.currentButton.Commands[newIndex];
             this.currentButton.Commands.RemoveAt(newIndex);
             this.currentButton.Commands.Insert(newIndex + 1, command);
+            if (this.currentButton.ActionType == PlateButton.ButtonActionType.Single)
+            {
+                this.currentButton.ActiveCommands.Clear();
+                this.currentButton.ActiveCommands.AddRange(this.currentButton.Commands);
+            }
             this.SetPlateDirty();
             this.BindCommands(this.currentButton, newIndex + 1, 0);
         }
@@ -1146,6 +1162,7 @@ namespace Plate3
                     this.RedrawPlate();
                     this.currentPlate.isDirty = false;
                     this.RefreshTitle();
+                    this.UpdateMenus();
                     this.currentPlate.IRFiles = this.currentPlate.IRFiles;
                 }
                 else
@@ -1348,6 +1365,11 @@ namespace Plate3
             if (MessageBox.Show("Are you sure?", "Delete this command?", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 this.currentButton.Commands.RemoveAt(this.LVSingleEvents.SelectedItems[0].Index);
+                if (this.currentButton.ActionType == PlateButton.ButtonActionType.Single)
+                {
+                    this.currentButton.ActiveCommands.Clear();
+                    this.currentButton.ActiveCommands.AddRange(this.currentButton.Commands);
+                }
                 this.BindCommands(this.currentButton, 0, 0);
                 this.SetPlateDirty();
             }

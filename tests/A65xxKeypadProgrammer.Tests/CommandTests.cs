@@ -90,6 +90,52 @@ namespace Plate3.Tests
         }
 
         [Fact]
+        public void ActionDialogGivesACommandOnlyWhenOneCanBeSaved()
+        {
+            frmAction Open()
+            {
+                frmAction dialog = new frmAction() { IRFiles = new List<IRFile>() };
+                dialog.Show();
+                return dialog;
+            }
+
+            using (frmAction closed = Open())
+            {
+                closed.Close();
+                Assert.Null(closed.Command);
+            }
+
+            using (frmAction relay = Open())
+            {
+                FormAccess.Get<ComboBox>(relay, "cboCommandType").SelectedIndex = 1;
+                FormAccess.Get<TextBox>(relay, "txtName").Text = "Lamp";
+                ComboBox mode = FormAccess.Get<ComboBox>(relay, "cboRelayMode");
+                mode.SelectedIndex = 3;
+                FormAccess.Get<ComboBox>(relay, "cboRelayHold").Text = "";
+                mode.SelectedIndex = 1;
+                FormAccess.Call(relay, "btnOK_Click", relay, EventArgs.Empty);
+
+                RelayCommand command = Assert.IsType<RelayCommand>(relay.Command);
+                Assert.Equal(new object[] { RelayCommand.RelayStateChange.ON, 0 }, new object[] { command.Action, command.Hold });
+            }
+
+            using (frmAction splash = Open())
+            {
+                FormAccess.Get<ComboBox>(splash, "cboCommandType").SelectedIndex = 3;
+                FormAccess.Get<ComboBox>(splash, "cboSplashDelay").Text = "";
+                Form asked = null;
+                using (FormAccess.Answer(message => { asked = message; message.Close(); }))
+                {
+                    FormAccess.Call(splash, "btnOK_Click", splash, EventArgs.Empty);
+                }
+
+                Assert.NotNull(asked);
+                Assert.True(splash.Visible);
+                Assert.Null(splash.Command);
+            }
+        }
+
+        [Fact]
         public void SimulateLogsEachCommandAndItsDelay()
         {
             using (frmMain form = FormAccess.ShowMain())

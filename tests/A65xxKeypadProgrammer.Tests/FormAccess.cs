@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -19,6 +21,23 @@ namespace Plate3.Tests
         public static object Call(object form, string method, params object[] args)
         {
             return form.GetType().GetMethod(method, Flags).Invoke(form, args);
+        }
+
+        // Answers the modal dialog that a handler opens, as the user would; dispose it once the handler returns
+        public static IDisposable Answer(Action<Form> answer)
+        {
+            Timer timer = new Timer() { Interval = 20 };
+            timer.Tick += (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                if (dialog != null)
+                {
+                    timer.Stop();
+                    answer(dialog);
+                }
+            };
+            timer.Start();
+            return timer;
         }
 
         public static frmMain ShowMain()

@@ -81,6 +81,76 @@ namespace Plate3.Tests
             Assert.Same(button.SubPlate, form.currentPlate);
             Assert.Same(home, form.currentButton);
             Assert.Equal("Show Home Page", FormAccess.Get<Button>(form, "btnShowOtherPage").Text);
+
+            Click("btnShowOtherPage_Click");
+            using (FormAccess.Answer(message => message.DialogResult = DialogResult.Yes))
+            {
+                Click("toolButtonDelete_Click");
+            }
+            Assert.Empty(form.masterPlate.Buttons);
+            Assert.False(FormAccess.Get<Button>(form, "btnShowOtherPage").Enabled);
+        }
+
+        private static void AddCommands(PlateButton button)
+        {
+            foreach (string name in new[] { "a", "b", "c" })
+            {
+                IPlateCommand command = new SerialCommand() { ActionName = name, Code = "0A" };
+                button.Commands.Add(command);
+                button.ActiveCommands.Add(command);
+            }
+        }
+
+        // Moves, edits and deletes a single-action button's commands through an editor's own handlers
+        private static void AssertSecondPressFollowsTheFirst(Form editor, PlateButton button)
+        {
+            ListView list = FormAccess.Get<ListView>(editor, "LVSingleEvents");
+            void Pick(int index)
+            {
+                list.SelectedItems.Clear();
+                list.Items[index].Selected = true;
+                list.FocusedItem = list.Items[index];
+            }
+
+            Pick(1);
+            FormAccess.Call(editor, "btnSingleActionUp_Click", editor, EventArgs.Empty);
+            Assert.Equal(button.Commands, button.ActiveCommands);
+            Pick(1);
+            FormAccess.Call(editor, "btnSingleActionDown_Click", editor, EventArgs.Empty);
+            Assert.Equal(new[] { "b", "c", "a" }, button.Commands.Select(c => c.ActionName));
+            Assert.Equal(button.Commands, button.ActiveCommands);
+
+            Pick(0);
+            using (FormAccess.Answer(dialog => { FormAccess.Get<TextBox>(dialog, "txtName").Text = "B"; FormAccess.Call(dialog, "btnOK_Click", dialog, EventArgs.Empty); }))
+            {
+                FormAccess.Call(editor, "LVSingleEvents_DoubleClick", editor, EventArgs.Empty);
+            }
+            Assert.Equal("B", button.Commands[0].ActionName);
+            Assert.Equal(button.Commands, button.ActiveCommands);
+
+            Pick(0);
+            using (FormAccess.Answer(message => message.DialogResult = DialogResult.Yes))
+            {
+                FormAccess.Call(editor, "btnRemoveDefault_Click", editor, EventArgs.Empty);
+            }
+            Assert.Equal(new[] { "c", "a" }, button.ActiveCommands.Select(c => c.ActionName));
+            Assert.Equal(button.Commands, button.ActiveCommands);
+        }
+
+        [Fact]
+        public void SingleActionCommandChangesReachTheSecondPress()
+        {
+            Click("toolButtonAddNew_Click");
+            AddCommands(form.currentButton);
+            FormAccess.Call(form, "ShowButtonProperties", form.currentButton);
+            AssertSecondPressFollowsTheFirst(form, form.currentButton);
+
+            AddCommands(form.masterPlate.PIRButton);
+            using (frmEditButton pir = new frmEditButton() { button = form.masterPlate.PIRButton, currentPlate = form.masterPlate, currentPath = "", Text = "PIR" })
+            {
+                pir.Show();
+                AssertSecondPressFollowsTheFirst(pir, pir.button);
+            }
         }
 
         [Fact]

@@ -166,6 +166,11 @@ namespace Plate3
             if (MessageBox.Show("Are you sure?", "Delete this command?", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 button.Commands.RemoveAt(LVSingleEvents.SelectedItems[0].Index);
+                if (button.ActionType == PlateButton.ButtonActionType.Single)
+                {
+                    button.ActiveCommands.Clear();
+                    button.ActiveCommands.AddRange(button.Commands);
+                }
                 BindCommands(button, 0, 0);
             }
         }
@@ -184,6 +189,11 @@ namespace Plate3
 
             button.Commands.RemoveAt(Index);
             button.Commands.Insert(Index - 1, Item);
+            if (button.ActionType == PlateButton.ButtonActionType.Single)
+            {
+                button.ActiveCommands.Clear();
+                button.ActiveCommands.AddRange(button.Commands);
+            }
 
             BindCommands(button, Index - 1, 0);
         }
@@ -202,6 +212,11 @@ namespace Plate3
 
             button.Commands.RemoveAt(Index);
             button.Commands.Insert(Index + 1, Item);
+            if (button.ActionType == PlateButton.ButtonActionType.Single)
+            {
+                button.ActiveCommands.Clear();
+                button.ActiveCommands.AddRange(button.Commands);
+            }
 
             BindCommands(button, Index + 1, 0);
         }
@@ -343,6 +358,11 @@ namespace Plate3
                 if (oFrmAction.Command != null)
                 {
                     button.Commands[LVSingleEvents.SelectedItems[0].Index] = oFrmAction.Command;
+                    if (button.ActionType == PlateButton.ButtonActionType.Single)
+                    {
+                        button.ActiveCommands.Clear();
+                        button.ActiveCommands.AddRange(button.Commands);
+                    }
                     currentPlate.IRFiles = oFrmAction.IRFiles;
                     currentPath = oFrmAction.currentPath;
 
