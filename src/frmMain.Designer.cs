@@ -185,13 +185,13 @@ namespace Plate3
                 PlateButtonLabel buttonLabel = new PlateButtonLabel
                 {
 
-                    Top = button.Top + 2 + 60,
+                    Top = button.Top + Plate.LabelPadding + Plate.ButtonHeight,
                     Left = button.Left - 3,
-                    Height = 13,
+                    Height = Plate.LabelHeight,
                     Width = button.Icon.Icon.Width + 6,
                     Text = button.Label,
                     ForeColor = this.masterPlate.TextColour,
-                    Font = new Font("Arial", 6, FontStyle.Regular, GraphicsUnit.Point),
+                    Font = new Font(Plate.LabelFontName, Plate.LabelFontSize, FontStyle.Regular, GraphicsUnit.Point),
                     TextAlign = ContentAlignment.MiddleCenter,
                     Padding = new Padding(0)
                 };
@@ -757,7 +757,7 @@ namespace Plate3
 
         private void AddButton()
         {
-            if (this.currentPlate.Buttons.Count < 12)
+            if (this.currentPlate.Buttons.Count < Plate.MaxButtons)
             {
                 PlateButton button = this.currentPlate.AddButton(new PlateButton()
                 {
@@ -1229,7 +1229,7 @@ namespace Plate3
 
         private void UpdateMenus()
         {
-            this.toolButtonAddNew.Enabled = this.currentPlate.Buttons.Count < 12;
+            this.toolButtonAddNew.Enabled = this.currentPlate.Buttons.Count < Plate.MaxButtons;
             this.toolButtonDelete.Enabled = this.currentButton != null;
             this.toolButtonDuplicate.Enabled = this.currentButton != null;
             this.toolButtonSwapWith.DropDownItems.Clear();
