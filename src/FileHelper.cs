@@ -32,9 +32,7 @@ namespace Plate3
                 string PIRConfig;
                 string ScreenSaverButtonIconPath, ScreenSaverButtonIconAltPath;
                 string ScreenSaverIconSplash, ScreenSaverButtonIconSplashAlt;
-                string ScreenSaverButtonConfig;
                 string PollButtonIconPath, PollButtonIconAltPath;
-                string PollButtonConfig;
                 if (File.Exists(System.IO.Path.Combine(Setup, globalConfig.BacklightPowerFileName)))
                 {
                     string txt = File.ReadAllText(System.IO.Path.Combine(Setup, globalConfig.BacklightPowerFileName));
@@ -104,10 +102,7 @@ namespace Plate3
                     string txt = File.ReadAllText(System.IO.Path.Combine(Setup, globalConfig.ScreenSizeFileName));
                     if (!string.IsNullOrWhiteSpace(txt))
                     {
-                        if (int.TryParse(txt, out globalConfig.ScreenSize))
-                        {
-
-                        }
+                        int.TryParse(txt, out globalConfig.ScreenSize);
                     }
                 }
                 if (File.Exists(System.IO.Path.Combine(Setup, globalConfig.OrientationFileName)))
@@ -191,7 +186,6 @@ namespace Plate3
 
                 ScreenSaverButtonIconPath = System.IO.Path.Combine(ScreenSaverButton, globalConfig.IconFolderBase + "1");
                 ScreenSaverButtonIconAltPath = System.IO.Path.Combine(ScreenSaverButton, globalConfig.IconFolderBase + "101");
-                ScreenSaverButtonConfig = System.IO.Path.Combine(ScreenSaverButton, globalConfig.ConfigFileName);
                 if (Directory.Exists(ScreenSaverButton))
                 {
                     // load icon commands
@@ -238,7 +232,6 @@ namespace Plate3
 
                 PollButtonIconPath = System.IO.Path.Combine(PollButton, globalConfig.IconFolderBase + "1");
                 PollButtonIconAltPath = System.IO.Path.Combine(PollButton, globalConfig.IconFolderBase + "101");
-                PollButtonConfig = System.IO.Path.Combine(PollButton, globalConfig.ConfigFileName);
                 if (Directory.Exists(PollButton))
                 {
                     // load icon commands
@@ -350,7 +343,7 @@ namespace Plate3
                         i++;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     return null;
                 }
@@ -533,9 +526,7 @@ namespace Plate3
                         pl.BackgroundColour = currentPlate.BackgroundColour;
                         pl.TextColour = currentPlate.TextColour;
                         bool pageres = DoSavePlate(ref pl, ref CurrentOperation, System.IO.Path.Combine(Location, string.Format("page{0}", b.Index + 1)));
-                        if (pageres)
-                        { }
-                        else
+                        if (!pageres)
                         {
                             return new PlateSaveResult()
                             {
@@ -748,9 +739,8 @@ namespace Plate3
                 }
                 currentPlate.isDirty = false;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string e = ex.Message;
                 result = false;
             }
             return result;

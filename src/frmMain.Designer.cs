@@ -522,7 +522,6 @@ namespace Plate3
 
         private void pictureBox_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            ButtonPictureBox thePicturebox = (ButtonPictureBox)sender;
         }
 
 
@@ -1163,7 +1162,6 @@ namespace Plate3
                     this.currentPlate.isDirty = false;
                     this.RefreshTitle();
                     this.UpdateMenus();
-                    this.currentPlate.IRFiles = this.currentPlate.IRFiles;
                 }
                 else
                 {
@@ -1246,7 +1244,7 @@ namespace Plate3
                     {
                         Text = button.Label,
                         Tag = button,
-                        Image = ((System.Drawing.Bitmap)button.Icon.Icon.ResizeBitmap16px()),
+                        Image = button.Icon.Icon.ResizeBitmap16px(),
                         DisplayStyle = ToolStripItemDisplayStyle.ImageAndText,
                         ImageScaling = ToolStripItemImageScaling.SizeToFit,
                         TextImageRelation = TextImageRelation.TextBeforeImage,
