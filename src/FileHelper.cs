@@ -14,7 +14,7 @@ namespace Plate3
         {
             Plate p = new Plate();
             string Path = PlatePath;
-            string PIRPath = null, ScreenSaverButton = null, PollButton = null;
+            string PIRPath = null, ScreenSaverPath = null, PollPath = null;
             Image screensaver = null;
             int Backlight = globalConfig.DefaultBacklightPower;
             int BacklightTime = globalConfig.DefaultbacklightTime;
@@ -22,7 +22,7 @@ namespace Plate3
             int PollingTime = globalConfig.DefaultPollingTime;
             Color BackgroundColour = globalConfig.DefaultBackgroundColour;
             Color TextColour = globalConfig.DefaultTextColour;
-            PlateButton PIRButton = null, ScreenSaverButtonF = null, PollButtonF = null;
+            PlateButton PIRButton = null, ScreenSaverButton = null, PollButton = null;
             if (!IsSubplate)
             {
                 Path = System.IO.Path.Combine(PlatePath, globalConfig.HomePageFolderName);
@@ -38,10 +38,10 @@ namespace Plate3
                     string txt = File.ReadAllText(System.IO.Path.Combine(Setup, globalConfig.BacklightPowerFileName));
                     if (!string.IsNullOrWhiteSpace(txt))
                     {
-                        int bk;
-                        if (int.TryParse(txt, out bk))
+                        int value;
+                        if (int.TryParse(txt, out value))
                         {
-                            Backlight = bk;
+                            Backlight = value;
                         }
                     }
                 }
@@ -50,10 +50,10 @@ namespace Plate3
                     string txt = File.ReadAllText(System.IO.Path.Combine(Setup, globalConfig.BacklightTimeFileName));
                     if (!string.IsNullOrWhiteSpace(txt))
                     {
-                        int bk;
-                        if (int.TryParse(txt, out bk))
+                        int value;
+                        if (int.TryParse(txt, out value))
                         {
-                            BacklightTime = bk;
+                            BacklightTime = value;
                         }
                     }
                 }
@@ -62,10 +62,10 @@ namespace Plate3
                     string txt = File.ReadAllText(System.IO.Path.Combine(Setup, globalConfig.PIRTimeFileName));
                     if (!string.IsNullOrWhiteSpace(txt))
                     {
-                        int bk;
-                        if (int.TryParse(txt, out bk))
+                        int value;
+                        if (int.TryParse(txt, out value))
                         {
-                            PIRTime = bk;
+                            PIRTime = value;
                         }
                     }
                 }
@@ -74,10 +74,10 @@ namespace Plate3
                     string txt = File.ReadAllText(System.IO.Path.Combine(Setup, globalConfig.PollTimeFileName));
                     if (!string.IsNullOrWhiteSpace(txt))
                     {
-                        int bk;
-                        if (int.TryParse(txt, out bk))
+                        int value;
+                        if (int.TryParse(txt, out value))
                         {
-                            PollingTime = bk;
+                            PollingTime = value;
                         }
                     }
                 }
@@ -181,12 +181,12 @@ namespace Plate3
                     }
                 }
 
-                ScreenSaverButtonF = new PlateButton() { ActionType = PlateButton.ButtonActionType.Single, Icon = IconHelper.GetDefaultIcon(), altIcon = IconHelper.GetDefaultIcon() };
-                ScreenSaverButton = System.IO.Path.Combine(PlatePath, globalConfig.ScreenSaverButtonFolderName);
+                ScreenSaverButton = new PlateButton() { ActionType = PlateButton.ButtonActionType.Single, Icon = IconHelper.GetDefaultIcon(), altIcon = IconHelper.GetDefaultIcon() };
+                ScreenSaverPath = System.IO.Path.Combine(PlatePath, globalConfig.ScreenSaverButtonFolderName);
 
-                ScreenSaverButtonIconPath = System.IO.Path.Combine(ScreenSaverButton, globalConfig.IconFolderBase + "1");
-                ScreenSaverButtonIconAltPath = System.IO.Path.Combine(ScreenSaverButton, globalConfig.IconFolderBase + "101");
-                if (Directory.Exists(ScreenSaverButton))
+                ScreenSaverButtonIconPath = System.IO.Path.Combine(ScreenSaverPath, globalConfig.IconFolderBase + "1");
+                ScreenSaverButtonIconAltPath = System.IO.Path.Combine(ScreenSaverPath, globalConfig.IconFolderBase + "101");
+                if (Directory.Exists(ScreenSaverPath))
                 {
                     // load icon commands
                     if (Directory.Exists(ScreenSaverButtonIconPath))
@@ -195,7 +195,7 @@ namespace Plate3
                         {
                             IPlateCommand tmpCmd = IPlateCommand.CreateFromFile(File.ReadAllText(f));
                             if (tmpCmd != null)
-                                ScreenSaverButtonF.Commands.Add(tmpCmd);
+                                ScreenSaverButton.Commands.Add(tmpCmd);
                         }
                     }
                     // load icon alt commands
@@ -205,34 +205,34 @@ namespace Plate3
                         {
                             IPlateCommand tmpCmd = IPlateCommand.CreateFromFile(File.ReadAllText(f));
                             if (tmpCmd != null)
-                                ScreenSaverButtonF.ActiveCommands.Add(tmpCmd);
+                                ScreenSaverButton.ActiveCommands.Add(tmpCmd);
                         }
                     }
 
-                    ScreenSaverIconSplash = System.IO.Path.Combine(ScreenSaverButton, globalConfig.SplashFolderName, "1.bmp");
-                    ScreenSaverButtonIconSplashAlt = System.IO.Path.Combine(ScreenSaverButton, globalConfig.SplashFolderName, "101.bmp");
+                    ScreenSaverIconSplash = System.IO.Path.Combine(ScreenSaverPath, globalConfig.SplashFolderName, "1.bmp");
+                    ScreenSaverButtonIconSplashAlt = System.IO.Path.Combine(ScreenSaverPath, globalConfig.SplashFolderName, "101.bmp");
                     if (File.Exists(ScreenSaverIconSplash))
                     {
                         using (FileStream fs1 = new FileStream(ScreenSaverIconSplash, FileMode.Open, FileAccess.Read))
                         {
-                            ScreenSaverButtonF.SplashScreen = Image.FromStream(fs1);
+                            ScreenSaverButton.SplashScreen = Image.FromStream(fs1);
                         }
                     }
                     if (File.Exists(ScreenSaverButtonIconSplashAlt))
                     {
                         using (FileStream fs1 = new FileStream(ScreenSaverButtonIconSplashAlt, FileMode.Open, FileAccess.Read))
                         {
-                            ScreenSaverButtonF.AltSplashScreen = Image.FromStream(fs1);
+                            ScreenSaverButton.AltSplashScreen = Image.FromStream(fs1);
                         }
                     }
                 }
 
-                PollButtonF = new PlateButton() { ActionType = PlateButton.ButtonActionType.Single, Icon = IconHelper.GetDefaultIcon(), altIcon = IconHelper.GetDefaultIcon() };
-                PollButton = System.IO.Path.Combine(PlatePath, globalConfig.PollButtonFolderName);
+                PollButton = new PlateButton() { ActionType = PlateButton.ButtonActionType.Single, Icon = IconHelper.GetDefaultIcon(), altIcon = IconHelper.GetDefaultIcon() };
+                PollPath = System.IO.Path.Combine(PlatePath, globalConfig.PollButtonFolderName);
 
-                PollButtonIconPath = System.IO.Path.Combine(PollButton, globalConfig.IconFolderBase + "1");
-                PollButtonIconAltPath = System.IO.Path.Combine(PollButton, globalConfig.IconFolderBase + "101");
-                if (Directory.Exists(PollButton))
+                PollButtonIconPath = System.IO.Path.Combine(PollPath, globalConfig.IconFolderBase + "1");
+                PollButtonIconAltPath = System.IO.Path.Combine(PollPath, globalConfig.IconFolderBase + "101");
+                if (Directory.Exists(PollPath))
                 {
                     // load icon commands
                     if (Directory.Exists(PollButtonIconPath))
@@ -241,7 +241,7 @@ namespace Plate3
                         {
                             IPlateCommand tmpCmd = IPlateCommand.CreateFromFile(File.ReadAllText(f));
                             if (tmpCmd != null)
-                                PollButtonF.Commands.Add(tmpCmd);
+                                PollButton.Commands.Add(tmpCmd);
                         }
                     }
                     // load icon alt commands
@@ -251,7 +251,7 @@ namespace Plate3
                         {
                             IPlateCommand tmpCmd = IPlateCommand.CreateFromFile(File.ReadAllText(f));
                             if (tmpCmd != null)
-                                PollButtonF.ActiveCommands.Add(tmpCmd);
+                                PollButton.ActiveCommands.Add(tmpCmd);
                         }
                     }
                 }
@@ -271,8 +271,8 @@ namespace Plate3
                     p.PollingTime = PollingTime;
                     p.ScreenSaver = screensaver != null ? screensaver.ResizeScreenSaverBitmap24bpp() : null;
                     p.PIRButton = PIRButton;
-                    p.SaverButton = ScreenSaverButtonF;
-                    p.PollingButton = PollButtonF;
+                    p.SaverButton = ScreenSaverButton;
+                    p.PollingButton = PollButton;
                     p.BackgroundColour = BackgroundColour;
                     p.TextColour = TextColour;
                     if (screensaver != null)
@@ -434,13 +434,13 @@ namespace Plate3
                     SafeFolderCreate(pirFolder);
                 }
                 CurrentOperation = "Saving PIR actions for Plate " + currentPlate.Name;
-                Plate f = new Plate()
+                Plate pirPlate = new Plate()
                 {
                     Buttons = new List<PlateButton> { currentPlate.PIRButton }
                 };
-                f.Buttons[0].Icon = IconHelper.GetDefaultIcon();
-                f.Buttons[0].altIcon = IconHelper.GetDefaultIcon();
-                bool pirRes = DoSavePlate(ref f, ref CurrentOperation, pirFolder);
+                pirPlate.Buttons[0].Icon = IconHelper.GetDefaultIcon();
+                pirPlate.Buttons[0].altIcon = IconHelper.GetDefaultIcon();
+                bool pirRes = DoSavePlate(ref pirPlate, ref CurrentOperation, pirFolder);
                 if (!pirRes)
                 {
                     return new PlateSaveResult()
@@ -456,13 +456,13 @@ namespace Plate3
                     SafeFolderCreate(saverFolder);
                 }
                 CurrentOperation = "Saving Saver Button actions for Plate " + currentPlate.Name;
-                Plate af = new Plate()
+                Plate saverPlate = new Plate()
                 {
                     Buttons = new List<PlateButton> { currentPlate.SaverButton }
                 };
-                af.Buttons[0].Icon = IconHelper.GetDefaultIcon();
-                af.Buttons[0].altIcon = IconHelper.GetDefaultIcon();
-                bool saverRes = DoSavePlate(ref af, ref CurrentOperation, saverFolder);
+                saverPlate.Buttons[0].Icon = IconHelper.GetDefaultIcon();
+                saverPlate.Buttons[0].altIcon = IconHelper.GetDefaultIcon();
+                bool saverRes = DoSavePlate(ref saverPlate, ref CurrentOperation, saverFolder);
                 if (!saverRes)
                 {
                     return new PlateSaveResult()
@@ -478,13 +478,13 @@ namespace Plate3
                     SafeFolderCreate(pollFolder);
                 }
                 CurrentOperation = "Saving Poll actions for Plate " + currentPlate.Name;
-                Plate ag = new Plate()
+                Plate pollPlate = new Plate()
                 {
                     Buttons = new List<PlateButton> { currentPlate.PollingButton }
                 };
-                ag.Buttons[0].Icon = IconHelper.GetDefaultIcon();
-                ag.Buttons[0].altIcon = IconHelper.GetDefaultIcon();
-                bool pollRes = DoSavePlate(ref ag, ref CurrentOperation, pollFolder);
+                pollPlate.Buttons[0].Icon = IconHelper.GetDefaultIcon();
+                pollPlate.Buttons[0].altIcon = IconHelper.GetDefaultIcon();
+                bool pollRes = DoSavePlate(ref pollPlate, ref CurrentOperation, pollFolder);
                 if (!pollRes)
                 {
                     return new PlateSaveResult()
@@ -678,30 +678,30 @@ namespace Plate3
                             }
                         }
                         CurrentOperation = "Creating Icon for Button " + b.Label + " on Plate " + currentPlate.Name;
-                        Image i3 = b.Icon.Icon.ResizeBitmap24bpp();
+                        Image iconImage = b.Icon.Icon.ResizeBitmap24bpp();
                         // save to local folder
                         CurrentOperation = "Saving Icon for Button " + b.Label + " on Plate " + currentPlate.Name;
-                        i3.Save(ImagePath, System.Drawing.Imaging.ImageFormat.Bmp);
+                        iconImage.Save(ImagePath, System.Drawing.Imaging.ImageFormat.Bmp);
                         CurrentOperation = "Creating Alt Icon for Button " + b.Label + " on Plate " + currentPlate.Name;
-                        i3 = b.altIcon.Icon.ResizeBitmap24bpp();
+                        iconImage = b.altIcon.Icon.ResizeBitmap24bpp();
                         // save to local folder
                         CurrentOperation = "Saving Alt Icon for Button " + b.Label + " on Plate " + currentPlate.Name;
-                        i3.Save(ImageAltPath, System.Drawing.Imaging.ImageFormat.Bmp);
+                        iconImage.Save(ImageAltPath, System.Drawing.Imaging.ImageFormat.Bmp);
                         if (b.SplashScreen != null)
                         {
                             CurrentOperation = "Creating Splash screen for Button " + b.Label + " on Plate " + currentPlate.Name;
-                            Image i4 = b.SplashScreen.ResizeScreenSaverBitmap24bpp();
+                            Image splashImage = b.SplashScreen.ResizeScreenSaverBitmap24bpp();
                             // save to local folder
                             CurrentOperation = "Saving Splash screen for Button " + b.Label + " on Plate " + currentPlate.Name;
-                            i4.Save(SplashPath, System.Drawing.Imaging.ImageFormat.Bmp);
+                            splashImage.Save(SplashPath, System.Drawing.Imaging.ImageFormat.Bmp);
                         }
                         if (b.AltSplashScreen != null)
                         {
                             CurrentOperation = "Creating Alt Splash screen for Button " + b.Label + " on Plate " + currentPlate.Name;
-                            Image i4 = b.AltSplashScreen.ResizeScreenSaverBitmap24bpp();
+                            Image splashImage = b.AltSplashScreen.ResizeScreenSaverBitmap24bpp();
                             // save to local folder
                             CurrentOperation = "Saving Alt Splash screen for Button " + b.Label + " on Plate " + currentPlate.Name;
-                            i4.Save(SplashAltPath, System.Drawing.Imaging.ImageFormat.Bmp);
+                            splashImage.Save(SplashAltPath, System.Drawing.Imaging.ImageFormat.Bmp);
                         }
                         i++;
                     }
@@ -723,14 +723,14 @@ namespace Plate3
                         CurrentOperation = "Deleting Alt Icon for Button " + b.Label + " on Plate " + currentPlate.Name;
                         File.Delete(ImageAltPath);
                     }
-                    Image i3 = b.Icon.Icon.ResizeBitmap24bpp();
+                    Image iconImage = b.Icon.Icon.ResizeBitmap24bpp();
                     // save to local folder
                     CurrentOperation = "Saving Icon for Button " + b.Label + " on Plate " + currentPlate.Name;
-                    i3.Save(ImagePath, System.Drawing.Imaging.ImageFormat.Bmp);
-                    i3 = b.altIcon.Icon.ResizeBitmap24bpp();
+                    iconImage.Save(ImagePath, System.Drawing.Imaging.ImageFormat.Bmp);
+                    iconImage = b.altIcon.Icon.ResizeBitmap24bpp();
                     // save to local folder
                     CurrentOperation = "Saving Alt Icon for Button " + b.Label + " on Plate " + currentPlate.Name;
-                    i3.Save(ImageAltPath, System.Drawing.Imaging.ImageFormat.Bmp);
+                    iconImage.Save(ImageAltPath, System.Drawing.Imaging.ImageFormat.Bmp);
                 }
                 var blanks = currentPlate.Buttons.Where(b => b.Icon.Name == "blank").ToList();
                 foreach (PlateButton b in blanks)
