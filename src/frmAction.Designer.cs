@@ -353,7 +353,7 @@ namespace Plate3
             this.cboRelayMode.Name = "cboRelayMode";
             this.cboRelayMode.Size = new System.Drawing.Size(121, 21);
             this.cboRelayMode.TabIndex = 0;
-            this.cboRelayMode.SelectedIndexChanged += new System.EventHandler(this.cboMode_SelectedIndexChanged);
+            this.cboRelayMode.SelectedIndexChanged += new System.EventHandler(this.cboRelayMode_SelectedIndexChanged);
             // 
             // grpRelayHold
             // 

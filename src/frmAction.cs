@@ -348,7 +348,7 @@ namespace Plate3
             return true;
         }
 
-        private void cboMode_SelectedIndexChanged(object sender, EventArgs e)
+        private void cboRelayMode_SelectedIndexChanged(object sender, EventArgs e)
         {
             switch (cboRelayMode.Text)
             {

@@ -90,7 +90,7 @@ namespace Plate3
         private System.Windows.Forms.ToolStripMenuItem PIRTimeoutMenu;
         private MenuTrackbar mnuPIRTimeTrackbar;
         private System.Windows.Forms.ToolStripMenuItem mnuScreenSaverActions;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem5;
+        private System.Windows.Forms.ToolStripMenuItem pollingToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem mnuPollingEvery;
         private MenuTrackbar mnuPollingTrackbar;
         private System.Windows.Forms.ToolStripMenuItem mnuPollingActions;
@@ -104,7 +104,7 @@ namespace Plate3
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.Label label2;
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void frmMain_Load(object sender, EventArgs e)
         {
             this.RefreshTitle();
             this.Setup();
@@ -1787,7 +1787,7 @@ namespace Plate3
             this.mnuPIR = new System.Windows.Forms.ToolStripMenuItem();
             this.actionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.PIRTimeoutMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
+            this.pollingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuPollingEvery = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuPollingActions = new System.Windows.Forms.ToolStripMenuItem();
             this.simulateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -1862,7 +1862,7 @@ namespace Plate3
             this.powerSettingsToolStripMenuItem,
             this.screenToolStripMenuItem,
             this.mnuPIR,
-            this.toolStripMenuItem5,
+            this.pollingToolStripMenuItem,
             this.simulateToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -2117,14 +2117,14 @@ namespace Plate3
             this.PIRTimeoutMenu.Size = new System.Drawing.Size(200, 22);
             this.PIRTimeoutMenu.Text = "&Timeout after 1 minutes";
             // 
-            // toolStripMenuItem5
+            // pollingToolStripMenuItem
             // 
-            this.toolStripMenuItem5.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.pollingToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuPollingEvery,
             this.mnuPollingActions});
-            this.toolStripMenuItem5.Name = "toolStripMenuItem5";
-            this.toolStripMenuItem5.Size = new System.Drawing.Size(56, 20);
-            this.toolStripMenuItem5.Text = "Polling";
+            this.pollingToolStripMenuItem.Name = "pollingToolStripMenuItem";
+            this.pollingToolStripMenuItem.Size = new System.Drawing.Size(56, 20);
+            this.pollingToolStripMenuItem.Text = "Polling";
             // 
             // mnuPollingEvery
             // 
@@ -2574,7 +2574,7 @@ namespace Plate3
             this.Name = "frmMain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "A65xx Keypad Programmer";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.frmMain_Load);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.grpCommands.ResumeLayout(false);
