@@ -345,11 +345,13 @@ namespace Plate3
                 }
                 catch (Exception)
                 {
+                    screensaver?.Dispose();
                     return null;
                 }
             }
             else
             {
+                screensaver?.Dispose();
                 return null;
             }
             return p;
@@ -682,11 +684,13 @@ namespace Plate3
                         // save to local folder
                         CurrentOperation = "Saving Icon for Button " + b.Label + " on Plate " + currentPlate.Name;
                         iconImage.Save(ImagePath, System.Drawing.Imaging.ImageFormat.Bmp);
+                        iconImage.Dispose();
                         CurrentOperation = "Creating Alt Icon for Button " + b.Label + " on Plate " + currentPlate.Name;
                         iconImage = b.altIcon.Icon.ResizeBitmap24bpp();
                         // save to local folder
                         CurrentOperation = "Saving Alt Icon for Button " + b.Label + " on Plate " + currentPlate.Name;
                         iconImage.Save(ImageAltPath, System.Drawing.Imaging.ImageFormat.Bmp);
+                        iconImage.Dispose();
                         if (b.SplashScreen != null)
                         {
                             CurrentOperation = "Creating Splash screen for Button " + b.Label + " on Plate " + currentPlate.Name;
@@ -694,6 +698,7 @@ namespace Plate3
                             // save to local folder
                             CurrentOperation = "Saving Splash screen for Button " + b.Label + " on Plate " + currentPlate.Name;
                             splashImage.Save(SplashPath, System.Drawing.Imaging.ImageFormat.Bmp);
+                            splashImage.Dispose();
                         }
                         if (b.AltSplashScreen != null)
                         {
@@ -702,6 +707,7 @@ namespace Plate3
                             // save to local folder
                             CurrentOperation = "Saving Alt Splash screen for Button " + b.Label + " on Plate " + currentPlate.Name;
                             splashImage.Save(SplashAltPath, System.Drawing.Imaging.ImageFormat.Bmp);
+                            splashImage.Dispose();
                         }
                         i++;
                     }
@@ -727,21 +733,27 @@ namespace Plate3
                     // save to local folder
                     CurrentOperation = "Saving Icon for Button " + b.Label + " on Plate " + currentPlate.Name;
                     iconImage.Save(ImagePath, System.Drawing.Imaging.ImageFormat.Bmp);
+                    iconImage.Dispose();
                     iconImage = b.altIcon.Icon.ResizeBitmap24bpp();
                     // save to local folder
                     CurrentOperation = "Saving Alt Icon for Button " + b.Label + " on Plate " + currentPlate.Name;
                     iconImage.Save(ImageAltPath, System.Drawing.Imaging.ImageFormat.Bmp);
+                    iconImage.Dispose();
                 }
+                currentPlate.isDirty = false;
+            }
+            catch (Exception ex)
+            {
+                CurrentOperation = "Failed operation: " + CurrentOperation + System.Environment.NewLine + ex.Message;
+                result = false;
+            }
+            finally
+            {
                 var blanks = currentPlate.Buttons.Where(b => b.Icon.Name == "blank").ToList();
                 foreach (PlateButton b in blanks)
                 {
                     currentPlate.Buttons.Remove(b);
                 }
-                currentPlate.isDirty = false;
-            }
-            catch (Exception)
-            {
-                result = false;
             }
             return result;
         }

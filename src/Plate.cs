@@ -36,27 +36,23 @@ namespace Plate3
                 var Parameters = ConfigText.Split(',');
                 if (Parameters.Count() < 2)
                     return;
-                try
+                Buttons = new List<PlateButton>();
+                var ButtonCount = int.Parse(Parameters[0]);
+                for (int index = 0; index < ButtonCount; index++)
                 {
-                    Buttons = new List<PlateButton>();
-                    var ButtonCount = int.Parse(Parameters[0]);
-                    for (int index = 0; index < ButtonCount; index++)
-                    {
-                        var NewButton = new PlateButton();
+                    var NewButton = new PlateButton();
 
-                        NewButton.Icon = new PlateIcon() { Name = Parameters[(index * 3) + 1] };
-                        NewButton.altIcon = new PlateIcon() { Name = Parameters[(index * 3) + 2] };
+                    NewButton.Icon = new PlateIcon() { Name = Parameters[(index * 3) + 1] };
+                    NewButton.altIcon = new PlateIcon() { Name = Parameters[(index * 3) + 2] };
 
-                        NewButton.Label = Parameters[(ButtonCount * 3) + 1 + index];
-                        if (Parameters[(index * 3) + 3] == "1")
-                            NewButton.ActionType = PlateButton.ButtonActionType.Double;
-                        else
-                            NewButton.ActionType = PlateButton.ButtonActionType.Single;
-                        if (NewButton.Icon.Name != "blank")
-                            AddButton(NewButton);
-                    }
+                    NewButton.Label = Parameters[(ButtonCount * 3) + 1 + index];
+                    if (Parameters[(index * 3) + 3] == "1")
+                        NewButton.ActionType = PlateButton.ButtonActionType.Double;
+                    else
+                        NewButton.ActionType = PlateButton.ButtonActionType.Single;
+                    if (NewButton.Icon.Name != "blank")
+                        AddButton(NewButton);
                 }
-                catch (Exception) { }
             }
         }
 
@@ -474,7 +470,7 @@ namespace Plate3
 
         public void DuplicateButton(PlateButton toCopy)
         {
-            if (Buttons.Count < 11)
+            if (Buttons.Count < MaxButtons)
             {
                 var newButton = toCopy.Clone();
                 AddButton(newButton);

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Xunit;
 
 namespace Plate3.Tests
@@ -134,12 +135,28 @@ namespace Plate3.Tests
 
             Assert.False(result.Success);
             Assert.Contains("Creating Setup Folder", result.ErrorMessage);
+
+            // A page that fails part way keeps its own buttons, without the blanks that pad it, and says why
+            Plate five = new Plate();
+            for (int count = 1; count <= 5; count++)
+            {
+                five.AddButton(NewButton("Button " + count));
+            }
+            object[] page = { five, "", Path.Combine(folder, "missing") };
+            Assert.False((bool)typeof(FileHelper).GetMethod("DoSavePlate", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, page));
+            Assert.Equal(5, five.Buttons.Count);
+            Assert.Contains(Path.Combine(folder, "missing"), (string)page[1]);
         }
 
         [Fact]
         public void OpeningAFolderWithoutAPlateGivesNull()
         {
             Directory.CreateDirectory(folder);
+            Assert.Null(FileHelper.LoadPlate(folder));
+
+            string home = Path.Combine(folder, globalConfig.HomePageFolderName);
+            Directory.CreateDirectory(home);
+            File.WriteAllText(Path.Combine(home, globalConfig.ConfigFileName), "2,default,default,0,Lights,");
             Assert.Null(FileHelper.LoadPlate(folder));
         }
     }

@@ -52,6 +52,9 @@ namespace Plate3.Tests
             copy.Commands.Clear();
             Assert.Single(first.Commands);
             AssertLaidOut(plate, true);
+            plate.DuplicateButton(first);
+            Assert.Equal(Plate.MaxButtons, plate.Buttons.Count);
+            AssertLaidOut(plate, true);
         }
 
         [Fact]
