@@ -424,6 +424,7 @@ namespace Plate3
                 IRFiles.Add(irfile);
                 RefreshIRFiles(irfile);
             }
+            frmIR.Dispose();
         }
 
         private void txtName_KeyPress(object sender, KeyPressEventArgs e)
@@ -475,7 +476,17 @@ namespace Plate3
             if (ofd.ShowDialog() == DialogResult.OK)
             {
                 currentPath = Path.GetDirectoryName(ofd.FileName);
-                picSplash.Image = System.Drawing.Image.FromFile(ofd.FileName).ResizeScreenSaverBitmap24bpp(); 
+                try
+                {
+                    using (System.Drawing.Image image = System.Drawing.Image.FromFile(ofd.FileName))
+                    {
+                        picSplash.Image = image.ResizeScreenSaverBitmap24bpp();
+                    }
+                }
+                catch (OutOfMemoryException)
+                {
+                    MessageBox.Show("Unable to load image " + ofd.FileName);
+                }
             }
         }
     }

@@ -160,7 +160,7 @@ namespace Plate3
 
         private void btnRemoveDefault_Click(object sender, EventArgs e)
         {
-            if (LVSingleEvents.FocusedItem == null)
+            if (LVSingleEvents.SelectedItems.Count == 0)
                 return;
 
             if (MessageBox.Show("Are you sure?", "Delete this command?", MessageBoxButtons.YesNo) == DialogResult.Yes)
@@ -228,7 +228,8 @@ namespace Plate3
                 Command = null,
                 IRFiles = currentPlate.IRFiles,
                 currentPath = currentPath,
-                SplashScreen = button.AltSplashScreen
+                SplashScreen = button.AltSplashScreen,
+                HideSplashScreenCommand = HideSplashScreens
             };
 
             oFrmAction.ShowDialog();
@@ -250,7 +251,7 @@ namespace Plate3
 
         private void btnRemoveActive_Click(object sender, EventArgs e)
         {
-            if (LVDoubleEvents.FocusedItem == null)
+            if (LVDoubleEvents.SelectedItems.Count == 0)
                 return;
 
             if (MessageBox.Show("Are you sure?", "Delete this command?", MessageBoxButtons.YesNo) == DialogResult.Yes)
@@ -303,8 +304,8 @@ namespace Plate3
             btnRemoveActive.Visible = rdoDouble.Checked;
             btnDoubleActionDown.Visible = rdoDouble.Checked;
             btnDoubleActionUp.Visible = rdoDouble.Checked;
-            picAltSplash.Visible = rdoDouble.Checked;
-            lblAltSplash.Visible = rdoDouble.Checked;
+            picAltSplash.Visible = rdoDouble.Checked && !HideSplashScreens;
+            lblAltSplash.Visible = rdoDouble.Checked && !HideSplashScreens;
             button.ActionType = (rdoSingle.Checked ? PlateButton.ButtonActionType.Single : PlateButton.ButtonActionType.Double);
 
             if (button.ActionType == PlateButton.ButtonActionType.Single)
@@ -323,8 +324,8 @@ namespace Plate3
             btnRemoveActive.Visible = rdoDouble.Checked;
             btnDoubleActionDown.Visible = rdoDouble.Checked;
             btnDoubleActionUp.Visible = rdoDouble.Checked;
-            picAltSplash.Visible = rdoDouble.Checked;
-            lblAltSplash.Visible = rdoDouble.Checked;
+            picAltSplash.Visible = rdoDouble.Checked && !HideSplashScreens;
+            lblAltSplash.Visible = rdoDouble.Checked && !HideSplashScreens;
             button.ActionType = (rdoSingle.Checked ? PlateButton.ButtonActionType.Single : PlateButton.ButtonActionType.Double);
 
             if (button.ActionType == PlateButton.ButtonActionType.Single)
@@ -350,7 +351,8 @@ namespace Plate3
                     currentPath = currentPath,
                     IRFiles = currentPlate.IRFiles,
                     Command = (IPlateCommand) LVSingleEvents.SelectedItems[0].Tag,
-                    SplashScreen = button.SplashScreen
+                    SplashScreen = button.SplashScreen,
+                    HideSplashScreenCommand = HideSplashScreens
                 };
 
                 oFrmAction.ShowDialog();
@@ -493,7 +495,8 @@ namespace Plate3
                     currentPath = currentPath,
                     IRFiles = currentPlate.IRFiles,
                     Command = (IPlateCommand) LVDoubleEvents.SelectedItems[0].Tag,
-                    SplashScreen = button.AltSplashScreen
+                    SplashScreen = button.AltSplashScreen,
+                    HideSplashScreenCommand = HideSplashScreens
                 };
 
                 oFrmAction.ShowDialog();

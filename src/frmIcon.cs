@@ -56,9 +56,17 @@ namespace Plate3
             if (ofd.ShowDialog() == DialogResult.OK)
             {
                 PlateIcon icon = new PlateIcon() { Name = Path.GetFileNameWithoutExtension(ofd.FileName) };
-                using (Image image = Image.FromFile(ofd.FileName))
+                try
                 {
-                    icon.Icon = image.ResizeBitmap24bpp();
+                    using (Image image = Image.FromFile(ofd.FileName))
+                    {
+                        icon.Icon = image.ResizeBitmap24bpp();
+                    }
+                }
+                catch (OutOfMemoryException)
+                {
+                    MessageBox.Show("Unable to load image " + ofd.FileName);
+                    return;
                 }
                 selectedIcon = icon;
                 AddIcon(icon);

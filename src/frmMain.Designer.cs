@@ -152,6 +152,14 @@ namespace Plate3
 
             this.SetScreenSize();
 
+            foreach (Control control in this.pnlPlate.Controls.Cast<Control>().ToList())
+            {
+                if (control is PlateButtonLabel)
+                {
+                    control.Font.Dispose();
+                }
+                control.Dispose();
+            }
             this.pnlPlate.Controls.Clear();
             grpCommands.Visible = false;
 
@@ -476,10 +484,16 @@ namespace Plate3
         private void bgWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             System.Threading.Thread.Sleep(this.SimulatorSleepFor);
+            e.Cancel = ((System.ComponentModel.BackgroundWorker)sender).CancellationPending;
         }
 
         void CompleteSimulatedCommand(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Cancelled)
+            {
+                return;
+            }
+
             IPlateCommand currentCommand = this.currentSimulatedCommands[SimulatingCommandIndex];
 
             switch (currentCommand.CommandType)
@@ -543,10 +557,11 @@ namespace Plate3
                 }
             }
 
-            if (MessageBox.Show("Delete button " + this.currentButton.Label + "?", "Please confirm", MessageBoxButtons.YesNo) == DialogResult.Yes)
+            if (MessageBox.Show("Delete button " + this.currentButton.Label + "?", "Please confirm", MessageBoxButtons.YesNo) != DialogResult.Yes)
             {
-                this.currentPlate.RemoveButton(this.currentButton.Index);
+                return;
             }
+            this.currentPlate.RemoveButton(this.currentButton.Index);
 
             if (this.currentPlate.Buttons.Count > 0)
             {
@@ -1154,6 +1169,10 @@ namespace Plate3
                     {
                         this.currentButton = this.currentPlate.Buttons[0];
                     }
+                    else
+                    {
+                        this.currentButton = null;
+                    }
 
                     this.landscape7ToolStripMenuItem.Checked = !globalConfig.IsPortrait;
                     this.portrait43ToolStripMenuItem.Checked = globalConfig.IsPortrait;
@@ -1355,7 +1374,7 @@ namespace Plate3
 
         private void btnRemoveDefault_Click(object sender, EventArgs e)
         {
-            if (this.LVSingleEvents.FocusedItem == null)
+            if (this.LVSingleEvents.SelectedItems.Count == 0)
             {
                 return;
             }
@@ -1375,7 +1394,7 @@ namespace Plate3
 
         private void btnRemoveActive_Click(object sender, EventArgs e)
         {
-            if (this.LVDoubleEvents.FocusedItem == null)
+            if (this.LVDoubleEvents.SelectedItems.Count == 0)
             {
                 return;
             }

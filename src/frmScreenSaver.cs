@@ -37,9 +37,17 @@ namespace Plate3
             if (ofd.ShowDialog() == DialogResult.OK)
             {
                 currentPath = Path.GetDirectoryName(ofd.FileName);
-                using (Image image = Image.FromFile(ofd.FileName))
+                try
                 {
-                    ScreenSaver = image.ResizeScreenSaverBitmap24bpp();
+                    using (Image image = Image.FromFile(ofd.FileName))
+                    {
+                        ScreenSaver = image.ResizeScreenSaverBitmap24bpp();
+                    }
+                }
+                catch (OutOfMemoryException)
+                {
+                    MessageBox.Show("Unable to load image " + ofd.FileName);
+                    return;
                 }
                 picScreenSaver.Image = ScreenSaver;
             }

@@ -165,6 +165,20 @@ namespace Plate3.Tests
                 FormAccess.Call(form, "pictureBox_Click", picture, EventArgs.Empty);
                 Assert.Equal("Click: Splash screen shown", log.Items.Cast<ListViewItem>().Select(i => i.Text + ": " + i.SubItems[1].Text).Last());
                 Assert.Same(form.currentButton.Icon.Icon, picture.Image);
+
+                // Stopping during a delay drops the rest of the press, though simulating starts again at once
+                FormAccess.Call(form, "simulateToolStripMenuItem_Click", form, EventArgs.Empty);
+                FormAccess.Call(form, "simulateToolStripMenuItem_Click", form, EventArgs.Empty);
+                picture = FormAccess.Get<Panel>(form, "pnlPlate").Controls.OfType<ButtonPictureBox>().Single();
+                FormAccess.Call(form, "pictureBox_Click", picture, EventArgs.Empty);
+                FormAccess.Call(form, "simulateToolStripMenuItem_Click", form, EventArgs.Empty);
+                FormAccess.Call(form, "simulateToolStripMenuItem_Click", form, EventArgs.Empty);
+                until = DateTime.Now.AddMilliseconds(500);
+                while (DateTime.Now < until)
+                {
+                    Application.DoEvents();
+                }
+                Assert.Empty(log.Items);
             }
         }
     }

@@ -15,7 +15,12 @@ namespace Plate3.Tests
 
         public static T Get<T>(object form, string field)
         {
-            return (T)form.GetType().GetField(field, Flags).GetValue(form);
+            Type type = form.GetType();
+            while (type.GetField(field, Flags) == null)
+            {
+                type = type.BaseType;
+            }
+            return (T)type.GetField(field, Flags).GetValue(form);
         }
 
         public static object Call(object form, string method, params object[] args)
@@ -38,6 +43,22 @@ namespace Plate3.Tests
             };
             timer.Start();
             return timer;
+        }
+
+        // Picks a file or folder in Mono's own file and folder dialogs and presses OK, as the user would
+        public static void Pick(Form dialog, string path)
+        {
+            object owner = Get<object>(dialog, "owner");
+            if (owner is FolderBrowserDialog folders)
+            {
+                folders.SelectedPath = path;
+                dialog.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+            }
+            else
+            {
+                Get<ComboBox>(owner, "fileNameComboBox").Text = path;
+                Get<Button>(owner, "openSaveButton").PerformClick();
+            }
         }
 
         public static frmMain ShowMain()

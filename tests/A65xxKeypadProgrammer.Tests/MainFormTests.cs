@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -49,6 +50,7 @@ namespace Plate3.Tests
             ButtonPictureBox picture = FormAccess.Get<Panel>(form, "pnlPlate").Controls.OfType<ButtonPictureBox>().Single(p => p.Tag == first);
             FormAccess.Call(form, "pictureBox_Click", picture, EventArgs.Empty);
             Assert.Same(first, form.currentButton);
+            Assert.True(picture.IsDisposed);
 
             TextBox label = FormAccess.Get<TextBox>(form, "txtButtonLabel");
             Assert.Equal("Button 1", label.Text);
@@ -83,6 +85,13 @@ namespace Plate3.Tests
             Assert.Equal("Show Home Page", FormAccess.Get<Button>(form, "btnShowOtherPage").Text);
 
             Click("btnShowOtherPage_Click");
+            form.masterPlate.isDirty = false;
+            using (FormAccess.Answer(message => message.DialogResult = DialogResult.No))
+            {
+                Click("toolButtonDelete_Click");
+            }
+            Assert.Same(button, Assert.Single(form.masterPlate.Buttons));
+            Assert.False(form.masterPlate.isDirty);
             using (FormAccess.Answer(message => message.DialogResult = DialogResult.Yes))
             {
                 Click("toolButtonDelete_Click");
@@ -102,7 +111,7 @@ namespace Plate3.Tests
         }
 
         // Moves, edits and deletes a single-action button's commands through an editor's own handlers
-        private static void AssertSecondPressFollowsTheFirst(Form editor, PlateButton button)
+        private static void AssertSecondPressFollowsTheFirst(Form editor, PlateButton button, bool splashOffered)
         {
             ListView list = FormAccess.Get<ListView>(editor, "LVSingleEvents");
             void Pick(int index)
@@ -121,11 +130,18 @@ namespace Plate3.Tests
             Assert.Equal(button.Commands, button.ActiveCommands);
 
             Pick(0);
-            using (FormAccess.Answer(dialog => { FormAccess.Get<TextBox>(dialog, "txtName").Text = "B"; FormAccess.Call(dialog, "btnOK_Click", dialog, EventArgs.Empty); }))
+            bool offered = !splashOffered;
+            using (FormAccess.Answer(dialog =>
+            {
+                offered = FormAccess.Get<ComboBox>(dialog, "cboCommandType").Items.Contains("Splash Screen");
+                FormAccess.Get<TextBox>(dialog, "txtName").Text = "B";
+                FormAccess.Call(dialog, "btnOK_Click", dialog, EventArgs.Empty);
+            }))
             {
                 FormAccess.Call(editor, "LVSingleEvents_DoubleClick", editor, EventArgs.Empty);
             }
             Assert.Equal("B", button.Commands[0].ActionName);
+            Assert.Equal(splashOffered, offered);
             Assert.Equal(button.Commands, button.ActiveCommands);
 
             Pick(0);
@@ -135,6 +151,15 @@ namespace Plate3.Tests
             }
             Assert.Equal(new[] { "c", "a" }, button.ActiveCommands.Select(c => c.ActionName));
             Assert.Equal(button.Commands, button.ActiveCommands);
+
+            // Delete with the focus on a command but none selected removes nothing
+            list.SelectedItems.Clear();
+            list.FocusedItem = list.Items[0];
+            using (FormAccess.Answer(message => message.DialogResult = DialogResult.Yes))
+            {
+                FormAccess.Call(editor, "btnRemoveDefault_Click", editor, EventArgs.Empty);
+            }
+            Assert.Equal(2, button.Commands.Count);
         }
 
         [Fact]
@@ -143,14 +168,63 @@ namespace Plate3.Tests
             Click("toolButtonAddNew_Click");
             AddCommands(form.currentButton);
             FormAccess.Call(form, "ShowButtonProperties", form.currentButton);
-            AssertSecondPressFollowsTheFirst(form, form.currentButton);
+            AssertSecondPressFollowsTheFirst(form, form.currentButton, true);
 
-            AddCommands(form.masterPlate.PIRButton);
-            using (frmEditButton pir = new frmEditButton() { button = form.masterPlate.PIRButton, currentPlate = form.masterPlate, currentPath = "", Text = "PIR" })
+            AddCommands(form.masterPlate.PollingButton);
+            using (frmEditButton polling = new frmEditButton() { SingleActionOnly = true, HideSplashScreens = true, button = form.masterPlate.PollingButton, currentPlate = form.masterPlate, currentPath = "", Text = "Polling Actions" })
             {
-                pir.Show();
-                AssertSecondPressFollowsTheFirst(pir, pir.button);
+                polling.Show();
+                AssertSecondPressFollowsTheFirst(polling, polling.button, false);
             }
+        }
+
+        [Fact]
+        public void OpeningAPlateWithoutButtonsLeavesNoneSelected()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "plate-" + Guid.NewGuid().ToString("N"));
+            Plate empty = new Plate() { FolderLocation = folder };
+            Assert.True(FileHelper.SavePlate(ref empty).Success);
+            Click("toolButtonAddNew_Click");
+            form.masterPlate.isDirty = false;
+
+            using (FormAccess.Answer(dialog => FormAccess.Pick(dialog, folder)))
+            {
+                Click("openToolStripMenuItem_Click");
+            }
+            Directory.Delete(folder, true);
+
+            Assert.Equal(folder, form.masterPlate.FolderLocation);
+            Assert.Null(form.currentButton);
+            Assert.False(FormAccess.Get<GroupBox>(form, "grpCommands").Visible);
+        }
+
+        [Fact]
+        public void PickingAFileThatIsNoImageSaysSo()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "not an image");
+            Click("toolButtonAddNew_Click");
+            using (frmIcon icons = new frmIcon() { Buttons = form.masterPlate.Buttons })
+            using (frmScreenSaver screen = new frmScreenSaver())
+            using (frmAction action = new frmAction() { IRFiles = form.masterPlate.IRFiles })
+            {
+                foreach ((Form picker, string handler) in new (Form, string)[] { (icons, "btnLoad_Click"), (screen, "picScreenSaver_Click"), (action, "picSplash_Click") })
+                {
+                    picker.Show();
+                    Form message = null;
+                    IDisposable answer = null;
+                    using (FormAccess.Answer(dialog => { answer = FormAccess.Answer(shown => { message = shown; shown.DialogResult = DialogResult.OK; }); FormAccess.Pick(dialog, file); }))
+                    {
+                        FormAccess.Call(picker, handler, picker, EventArgs.Empty);
+                    }
+                    answer.Dispose();
+                    Assert.NotNull(message);
+                }
+                Assert.Single(FormAccess.Get<ListView>(icons, "lvIcons").Items);
+                Assert.Null(screen.ScreenSaver);
+                Assert.Null(FormAccess.Get<PictureBox>(action, "picSplash").Image);
+            }
+            File.Delete(file);
         }
 
         [Fact]
